@@ -93,7 +93,16 @@ namespace com.mivenia.family.ressource
         /// - This operation may be costly, because labels and messages must be 
         ///   changed.
         /// </summary>
-        public IsoCode Language { get; set; }
+        public IsoCode Language
+        {
+            get { return _Language.GetValueOrDefault(); }
+            set
+            {
+                _LanguageChanged?.Invoke(value);
+                _Language = value;
+                _LanguageChange_Finished?.Invoke(value);
+            }
+        }
 
         /// <summary>
         /// Reads _Language, not the Language property.

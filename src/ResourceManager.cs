@@ -41,8 +41,8 @@ namespace com.mivenia.family.ressource
 
         public event LanguageChangeFinished LanguageChangeFinishedEvent
         {
-            add { _LanguageChange_Finished += value; }
-            remove { _LanguageChange_Finished -= value; }
+            add { _LanguageChangeFinished += value; }
+            remove { _LanguageChangeFinished -= value; }
         }
 
         #endregion
@@ -55,7 +55,7 @@ namespace com.mivenia.family.ressource
         /// Backs the finished event separately, so listeners can react after the switch rather than
         /// when it starts.
         /// </summary>
-        private LanguageChangeFinished _LanguageChange_Finished = null;
+        private LanguageChangeFinished _LanguageChangeFinished = null;
         private Hashtable _Resources = new Hashtable();
         private IsoCode? _Language = null;
         /// <summary>
@@ -100,7 +100,7 @@ namespace com.mivenia.family.ressource
             {
                 _LanguageChanged?.Invoke(value);
                 _Language = value;
-                _LanguageChange_Finished?.Invoke(value);
+                _LanguageChangeFinished?.Invoke(value);
             }
         }
 

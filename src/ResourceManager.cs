@@ -78,7 +78,7 @@ namespace com.mivenia.family.ressource
 
         #endregion
 
-        #region IResourceManger
+        #region IResourceManager
 
         /// <summary>
         /// Keys are compared with the default ordinal, case-sensitive comparer, so keys differing
